@@ -36,10 +36,6 @@ namespace Melsatia.Utilities
       abstract protected bool fDlgDoorWindowParameters();
       [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
       abstract protected bool fDlgSelectDWType(ref string DwType);
-      /// <summary>
-      /// fDlgFenceParameters has no static wrapper here, so it is reachable only through the
-      /// instance.
-      /// </summary>
       abstract protected DialogResult fDlgFenceParameters(ref FenceParametersW FenceParams, DialogAction DialogAction, ref bool KeepDoorsWindows, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool SegmentOnly, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FirstVerticalExists, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool LastVerticalExists);
       abstract protected DialogResult fDlgBlockAnnotation(ref DlgBlockAnnotationDataW dlgData);
       [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -70,6 +66,10 @@ namespace Melsatia.Utilities
       {
          return m_ManagedDialog.fDlgSelectDWType(ref DwType);
       }
+      static public DialogResult DlgFenceParameters(ref FenceParametersW FenceParams, DialogAction DialogAction, ref bool KeepDoorsWindows, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool SegmentOnly, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FirstVerticalExists, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool LastVerticalExists)
+      {
+         return m_ManagedDialog.fDlgFenceParameters(ref FenceParams, DialogAction, ref KeepDoorsWindows, SegmentOnly, FirstVerticalExists, LastVerticalExists);
+      }
       static public DialogResult DlgBlockAnnotation(ref DlgBlockAnnotationDataW dlgData)
       {
          return m_ManagedDialog.fDlgBlockAnnotation(ref dlgData);
@@ -84,6 +84,10 @@ namespace Melsatia.Utilities
       {
          GC.SuppressFinalize(this);
          Cleanup();
+      }
+
+      private void Cleanup()
+      {
       }
    }
 }

@@ -37,5 +37,9 @@ namespace Melsatia.Utilities
             GC.SuppressFinalize(this);
             Cleanup();
         }
+
+        private void Cleanup()
+        {
+        }
     }
 }
