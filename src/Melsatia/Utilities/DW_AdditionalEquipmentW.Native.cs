@@ -35,9 +35,6 @@ namespace Melsatia.Utilities
 
     internal static unsafe partial class Native
     {
-        /// <summary>
-        /// How far below the top of the frame the highest door lock may sit, in millimetres.
-        /// </summary>
         const double DoorLockTopClearance = 300.0;
 
         public static void DW_AdditionalEquipment_NAMESPACE_setItem(DW_AdditionalEquipment* eq, int item, [MarshalAs(UnmanagedType.U1)] bool bAddItem)
@@ -78,8 +75,8 @@ namespace Melsatia.Utilities
             eq->Hinges = hinges;
         }
 
-        // A door lock sits at most DoorLockTopClearance below the top of the frame, and in the
-        // middle at half the frame height.
+        // A door lock sits at most DoorLockTopClearance (in millimetres) below the top of the
+        // frame, and in the middle at half the frame height.
         public static double DW_AdditionalEquipment_NAMESPACE_getDoorLockMaxDistance(DW_AdditionalEquipment* eq, double frameHeight)
         {
             return frameHeight - DoorLockTopClearance;
