@@ -80,6 +80,7 @@ public unsafe class HandlerTests
 
         var registry = new Registry();
         ScXmlRegistryN.SetInstance(registry);
+        new Registry();
         ScXmlRegistryN.SetInt64("Count", 42L);
         Assert.Equal("Count=42", registry.Last);
         ScXmlRegistryN.SetString("Name", "North");
@@ -95,12 +96,9 @@ public unsafe class HandlerTests
     [Fact]
     public void CallsWithoutARegisteredInstanceThrow()
     {
-        ManagedDialogN.SetInstance(new Dialog());
-        new Dialog();
-        ScXmlRegistryN.SetInstance(new Registry());
-        new Registry();
-        DbxUtil2008.SetInstance(new Dbx());
-        new Dbx();
+        ManagedDialogN.SetInstance(null);
+        ScXmlRegistryN.SetInstance(null);
+        DbxUtil2008.SetInstance(null);
         string text = null;
         double value = 0.0;
 

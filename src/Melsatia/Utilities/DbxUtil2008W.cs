@@ -6,14 +6,12 @@ namespace Melsatia.Utilities
     public abstract partial class DbxUtil2008
    {
         /// <summary>
-        /// Set only through SetInstance; the constructor clears it, so register the instance after
-        /// constructing it.
+        /// Set only through SetInstance.
         /// </summary>
         static DbxUtil2008 m_DbxUtil2008;
         abstract protected void fGetBlockRefDescription(string blockName, Scale3d scaleFactors, ref string articleNo, ref string articleDescription, ref double articleLength, ref double articleHeight);
 
         public DbxUtil2008() { 
-            m_DbxUtil2008 = null;
         }
 
         // Allow the managed code to create the instance of the db handle.

@@ -18,8 +18,7 @@ namespace Melsatia.Utilities
       }
 
       /// <summary>
-      /// Static slot for the single dialog handler. Constructing any ManagedDialogN resets it to
-      /// null, so SetInstance must run after construction.
+      /// Static slot for the single dialog handler, set by SetInstance.
       /// </summary>
       static ManagedDialogN m_ManagedDialog = null;
 
@@ -43,7 +42,7 @@ namespace Melsatia.Utilities
 
       //Interface to the higher level:
 
-      public ManagedDialogN() { m_ManagedDialog = null; }
+      public ManagedDialogN() { }
 
       // Allow the managed code to create the instance of the dialog handler.
       public static void SetInstance(ManagedDialogN DialogInstance) 

@@ -11,7 +11,7 @@ namespace Melsatia.Utilities
         abstract protected void fSetInt64(string KeyName, long KeyValue);
         abstract protected void fSetString(string KeyName, string KeyValue);
 
-        public ScXmlRegistryN() { m_ScXmlRegistry = null; }
+        public ScXmlRegistryN() { }
         /// <summary>
         /// Shared by all static entry points; stays null until SetInstance runs, so calls before
         /// that throw NullReferenceException.
