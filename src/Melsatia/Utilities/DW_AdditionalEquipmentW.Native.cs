@@ -37,7 +37,7 @@ namespace Melsatia.Utilities
     {
         const double DoorLockTopClearance = 300.0;
 
-        public static void DW_AdditionalEquipment_NAMESPACE_setItem(DW_AdditionalEquipment* eq, int item, [MarshalAs(UnmanagedType.U1)] bool bAddItem)
+        public static void DW_AdditionalEquipment_setItem(DW_AdditionalEquipment* eq, int item, [MarshalAs(UnmanagedType.U1)] bool bAddItem)
         {
             if (bAddItem)
             {
@@ -50,12 +50,12 @@ namespace Melsatia.Utilities
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public static bool DW_AdditionalEquipment_NAMESPACE_itemExists(DW_AdditionalEquipment* eq, int item)
+        public static bool DW_AdditionalEquipment_itemExists(DW_AdditionalEquipment* eq, int item)
         {
             return (eq->Items & (1UL << item)) != 0;
         }
 
-        public static void DW_AdditionalEquipment_NAMESPACE_setApplicable(DW_AdditionalEquipment* eq, int item)
+        public static void DW_AdditionalEquipment_setApplicable(DW_AdditionalEquipment* eq, int item)
         {
             eq->Applicable |= 1UL << item;
         }
@@ -77,12 +77,12 @@ namespace Melsatia.Utilities
 
         // A door lock sits at most DoorLockTopClearance (in millimetres) below the top of the
         // frame, and in the middle at half the frame height.
-        public static double DW_AdditionalEquipment_NAMESPACE_getDoorLockMaxDistance(DW_AdditionalEquipment* eq, double frameHeight)
+        public static double DW_AdditionalEquipment_getDoorLockMaxDistance(DW_AdditionalEquipment* eq, double frameHeight)
         {
             return frameHeight - DoorLockTopClearance;
         }
 
-        public static double DW_AdditionalEquipment_NAMESPACE_getDoorLockMiddleDistance(DW_AdditionalEquipment* eq, double frameHeight)
+        public static double DW_AdditionalEquipment_getDoorLockMiddleDistance(DW_AdditionalEquipment* eq, double frameHeight)
         {
             return frameHeight / 2.0;
         }

@@ -88,18 +88,18 @@ namespace Melsatia.Utilities
         /// </summary>
         public unsafe void setItem(AdditionalEquipment item, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bAddItem)
         {
-            DW_AdditionalEquipment_NAMESPACE_setItem(m_Equipment, (int)item, bAddItem);
+            DW_AdditionalEquipment_setItem(m_Equipment, (int)item, bAddItem);
         }
 
         [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public unsafe bool itemExists(AdditionalEquipment item)
         {
-           return DW_AdditionalEquipment_NAMESPACE_itemExists(m_Equipment, (int)item);
+           return DW_AdditionalEquipment_itemExists(m_Equipment, (int)item);
         }
 
         public unsafe void setApplicable(AdditionalEquipment item)
         {
-            DW_AdditionalEquipment_NAMESPACE_setApplicable(m_Equipment, (int)item);
+            DW_AdditionalEquipment_setApplicable(m_Equipment, (int)item);
         }
 
 	    [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -136,11 +136,11 @@ namespace Melsatia.Utilities
         /// </summary>
         public unsafe double GetDoorLockMaxDistance(double frameHeight)
         {
-            return DW_AdditionalEquipment_NAMESPACE_getDoorLockMaxDistance(m_Equipment, frameHeight);
+            return DW_AdditionalEquipment_getDoorLockMaxDistance(m_Equipment, frameHeight);
         }
         public unsafe double GetDoorLockMiddleDistance(double frameHeight)
         {
-            return DW_AdditionalEquipment_NAMESPACE_getDoorLockMiddleDistance(m_Equipment, frameHeight);
+            return DW_AdditionalEquipment_getDoorLockMiddleDistance(m_Equipment, frameHeight);
         }
 
         public void ReleaseResources()

@@ -76,7 +76,7 @@ namespace Melsatia.Utilities
         const double EconomyFenceHeight = 2000.0;
         const double StandardRowHeight = 1000.0;
 
-        public static void FenceParametersW_GetParameters(FenceParameters* target, FenceParameters* source)
+        public static void FenceParameters_GetParameters(FenceParameters* target, FenceParameters* source)
         {
             *target = *source;
         }

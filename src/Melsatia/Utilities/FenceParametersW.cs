@@ -116,7 +116,7 @@ namespace Melsatia.Utilities
         public FenceRowParametersArrayW FenceRows;
         public unsafe void GetParameters(FenceParameters* fp)
         {
-            FenceParametersW_GetParameters(fp, m_FenceParameters);
+            FenceParameters_GetParameters(fp, m_FenceParameters);
         }
         /// <summary>
         /// Wraps the same native pointer, so the "clone" shares its data with this instance.
