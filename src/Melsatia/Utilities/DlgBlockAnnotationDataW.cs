@@ -27,7 +27,7 @@ namespace Melsatia.Utilities
            {
                // Any nonzero byte counts as true, which makes the getter tolerant of native bool
                // values other than 1.
-               return (*(byte*)m_DlgBlockAnnotationData == 0 ? false : true);
+               return *(byte*)m_DlgBlockAnnotationData != 0;
            }
        }
 
@@ -59,8 +59,6 @@ namespace Melsatia.Utilities
       public static unsafe string GetLayerName (int i)
       {
          string retVal = null;
-         // Redundant: retVal is already null from its declaration.
-         retVal = null;
          switch(i)
          {
              case 1:
