@@ -70,9 +70,9 @@ namespace Melsatia.Utilities
         unsafe private DW_AdditionalEquipment* m_Equipment;
         bool bDelete;
 
-        public unsafe DW_AdditionalEquipmentW(DW_AdditionalEquipment* dwDesc)
+        public unsafe DW_AdditionalEquipmentW(DW_AdditionalEquipment* equipment)
         {
-            m_Equipment = dwDesc;
+            m_Equipment = equipment;
             // The native pointer is borrowed, so bDelete stays false and this wrapper must not
             // free it.
             bDelete = false;

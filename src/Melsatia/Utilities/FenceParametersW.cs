@@ -61,7 +61,7 @@ namespace Melsatia.Utilities
 	public partial class FenceParametersW
 	{
         /// <summary>
-        /// Flags enum: Both is OnInsertionPoint | OnInsertionPoint's partner, so 1 | 2 = 3.
+        /// Flags enum: Both is OnInsertionPoint | OppositeOfInsertion, so 1 | 2 = 3.
         /// </summary>
         [Flags]
         public enum EndCapPositionW
